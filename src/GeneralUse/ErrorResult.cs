@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Text;
 using Fenlalio.CommonLibrary.Common;
 using Fenlalio.CommonLibrary.SOA;
+using ExternalIntegrationErrorCodes = ExternalIntegration.ExternalIntegratorHelper.GeneralUse.EnumCollection.ExternalIntegrationErrorTypeEnum;
 
 namespace ExternalIntegration.ExternalIntegratorHelper.GeneralUse
 {
