@@ -20,7 +20,6 @@ namespace ExternalIntegration.ExternalIntegratorHelper.GeneralUse
         public ErrorResult()
         {
             this.ErrorType = null;
-            ErrorType = null;
             ErrorMessages = null;
         }
         public ErrorResult(ExternalIntegrationErrorCodes? errorType)
